@@ -717,6 +717,55 @@ namespace WindowsFormsApplication1
 			}
 		}
 
+		private void CalculateVelocity(int ignored)
+		{
+			// Imperial: pounds (force), square feet, mph, slugs per cubic foot, ft*lbf/s.
+			// Metric: kilograms, square meters, km/h, kilograms per cubic meter, watts.
+			double weight = Module1.bodyWeight + Module1.vehicalWeight;
+			double powerPerHorsepower = 550, speedUnit = 5280.0 / 3600, distance = 5280;
+			string speedName = "mph", distanceName = "mile";
+			if (Module1.metric == 1)
+			{
+				weight *= 9.81;
+				powerPerHorsepower = 745.7;
+				speedUnit = 1000.0 / 3600;
+				distance = 1000;
+				speedName = "km/h";
+				distanceName = "km";
+			}
+			double power = Module1.horsepower * Module1.efficiency * powerPerHorsepower;
+			double wind = Module1.windSpeed * speedUnit;
+			double drag = .5 * Module1.airDensity * Module1.crossSectionArea;
+			double grade = Module1.hillsGrade / 100;
+
+			// The power needed grows with the speed: bisect for the speed that needs all the power.
+			double low = 0, high = 1e6;
+			for (int i = 0; i < 100; i++)
+			{
+				double middle = (low + high) / 2;
+				double relative = middle + wind;
+				if (middle * (Module1.tireResistance * weight + weight * grade + drag * relative * Math.Abs(relative)) < power) low = middle; else high = middle;
+			}
+			double velocity = low;
+
+			double seconds = distance / velocity;
+			double wholeSeconds = Math.Round(seconds);
+			double minutes = Math.Floor(wholeSeconds / 60);
+			outVelocityLabel.Text = "Velocity: " + (velocity / speedUnit).ToString("G3") + " " + speedName;
+			totalSeconds.Text = seconds.ToString("F0") + " seconds per " + distanceName;
+			timeToTravelLabel.Text = minutes + " min " + (wholeSeconds - 60 * minutes) + " s per " + distanceName;
+
+			System.Func<string, double, string> share = (name, part) =>
+				name + ": " + (part / powerPerHorsepower).ToString("F3") + " hp (" + (100 * part / power).ToString("F0") + "%)";
+			double windForce = drag * ((velocity + wind) * Math.Abs(velocity + wind) - velocity * velocity);
+			outTiresLabel.Text = share("Tires", velocity * Module1.tireResistance * weight);
+			outAirLabel.Text = share("Air", velocity * drag * velocity * velocity);
+			outWindLabel.Text = share("Wind", velocity * windForce);
+			outHillLabel.Text = share("Hill", velocity * weight * grade);
+			outWindLabel2.Text = "Equivalent to a " + (100 * windForce / weight).ToString("F2") + "% grade";
+			outHillLabel2.Text = "Equivalent to a " + ((Math.Sqrt(velocity * velocity + weight * grade / drag) - velocity) / speedUnit).ToString("G3") + " " + speedName + " headwind";
+		}
+
 		private void weigthButton_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 		MessageBox.Show("Enter the total weight of you and the vehical.\n\nIf metric units is checked, specify kilograms, else specify pounds.", 
