@@ -755,7 +755,7 @@ namespace WindowsFormsApplication1
 			totalSeconds.Text = seconds.ToString("F0") + " seconds per " + distanceName;
 			timeToTravelLabel.Text = minutes + " min " + (wholeSeconds - 60 * minutes) + " s per " + distanceName;
 
-			System.Func<string, double, string> share = (name, part) =>
+			Func<string, double, string> share = (name, part) =>
 				name + ": " + (part / powerPerHorsepower).ToString("F3") + " hp (" + (100 * part / power).ToString("F0") + "%)";
 			double windForce = drag * ((velocity + wind) * Math.Abs(velocity + wind) - velocity * velocity);
 			outTiresLabel.Text = share("Tires", velocity * Module1.tireResistance * weight);
