@@ -16,11 +16,14 @@ namespace Tests
 			return (T)typeof(Form1).GetField(name, Private).GetValue(form);
 		}
 
-		// Types each box as a user does (over a 0 first, so that its TextChanged runs even where the text is the same), then presses Enter.
+		// Ticks the box and types each text box as a user does (over the opposite or a 0 first, so that the
+		// handlers run even where the state is the same), then presses Enter.
 		static Form1 Calculate(bool metric, string yours, string vehical, string area, string density, string grade, string wind)
 		{
 			var form = new Form1();
-			Member<CheckBox>(form, "metricCheckBox").Checked = metric;
+			var metricCheckBox = Member<CheckBox>(form, "metricCheckBox");
+			metricCheckBox.Checked = !metric;
+			metricCheckBox.Checked = metric;
 			string[,] boxes = { { "weightBox", yours }, { "vehicalBox", vehical }, { "powerBox", ".1" }, { "tireBox", ".0045" },
 				{ "areaBox", area }, { "gradeBox", grade }, { "windBox", wind }, { "densityBox", density }, { "effBox", ".95" } };
 			for (int i = 0; i < boxes.GetLength(0); i++)
