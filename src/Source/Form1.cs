@@ -619,7 +619,7 @@ namespace WindowsFormsApplication1
 	    private void weightBox_TextChanged(object sender, System.EventArgs e)
 	    {
 			unsafe {
-				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi((String)weightBox.Text).ToPointer();
+				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(weightBox.Text).ToPointer();
 				Module1.bodyWeight = Module1.atof(s);
 				System.IntPtr ptr = new System.IntPtr(s);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
@@ -629,7 +629,7 @@ namespace WindowsFormsApplication1
 		private void vehicalBox_TextChanged(object sender, System.EventArgs e)
 	    {
 			unsafe {
-				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi((String)vehicalBox.Text).ToPointer();
+				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(vehicalBox.Text).ToPointer();
 				Module1.vehicalWeight = Module1.atof(s);
 				System.IntPtr ptr = new System.IntPtr(s);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
@@ -639,7 +639,7 @@ namespace WindowsFormsApplication1
 		private void powerBox_TextChanged(object sender, System.EventArgs e)
 		{
 			unsafe {
-				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi((String)powerBox.Text).ToPointer();
+				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(powerBox.Text).ToPointer();
 				Module1.horsepower = Module1.atof(s);
 				System.IntPtr ptr = new System.IntPtr(s);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
@@ -649,7 +649,7 @@ namespace WindowsFormsApplication1
 		private void gradeBox_TextChanged(object sender, System.EventArgs e)
 		{
 			unsafe {
-				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi((String)gradeBox.Text).ToPointer();
+				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(gradeBox.Text).ToPointer();
 				Module1.hillsGrade = Module1.atof(s);
 				System.IntPtr ptr = new System.IntPtr(s);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
@@ -659,7 +659,7 @@ namespace WindowsFormsApplication1
 		private void tireBox_TextChanged(object sender, System.EventArgs e)
 		{
 			unsafe {
-				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi((String)tireBox.Text).ToPointer();
+				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(tireBox.Text).ToPointer();
 				Module1.tireResistance = Module1.atof(s);
 				System.IntPtr ptr = new System.IntPtr(s);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
@@ -669,7 +669,7 @@ namespace WindowsFormsApplication1
 		private void windBox_TextChanged(object sender, System.EventArgs e)
 		{
 			unsafe {
-				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi((String)windBox.Text).ToPointer();
+				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(windBox.Text).ToPointer();
 				Module1.windSpeed = Module1.atof(s);
 				System.IntPtr ptr = new System.IntPtr(s);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
@@ -679,7 +679,7 @@ namespace WindowsFormsApplication1
 		private void areaBox_TextChanged(object sender, System.EventArgs e)
 		{
 			unsafe {
-				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi((String)areaBox.Text).ToPointer();
+				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(areaBox.Text).ToPointer();
 				Module1.crossSectionArea = Module1.atof(s);
 				System.IntPtr ptr = new System.IntPtr(s);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
@@ -688,7 +688,7 @@ namespace WindowsFormsApplication1
 		private void densityBox_TextChanged(object sender, System.EventArgs e)
 		{
 			unsafe {
-				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi((String)densityBox.Text).ToPointer();
+				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(densityBox.Text).ToPointer();
 				Module1.airDensity = Module1.atof(s);
 				System.IntPtr ptr = new System.IntPtr(s);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
@@ -698,7 +698,7 @@ namespace WindowsFormsApplication1
 		private void effBox_TextChanged(object sender, System.EventArgs e)
 		{
 			unsafe {
-				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi((String)effBox.Text).ToPointer();
+				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(effBox.Text).ToPointer();
 				Module1.efficiency = Module1.atof(s);
 				System.IntPtr ptr = new System.IntPtr(s);
 				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
