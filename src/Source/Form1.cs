@@ -621,8 +621,7 @@ namespace WindowsFormsApplication1
 			unsafe {
 				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(weightBox.Text).ToPointer();
 				Module1.bodyWeight = Module1.atof(s);
-				System.IntPtr ptr = new System.IntPtr(s);
-				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(s));
 			}
 		}
 
@@ -631,8 +630,7 @@ namespace WindowsFormsApplication1
 			unsafe {
 				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(vehicalBox.Text).ToPointer();
 				Module1.vehicalWeight = Module1.atof(s);
-				System.IntPtr ptr = new System.IntPtr(s);
-				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(s));
 			}
 		}
 	
@@ -641,8 +639,7 @@ namespace WindowsFormsApplication1
 			unsafe {
 				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(powerBox.Text).ToPointer();
 				Module1.horsepower = Module1.atof(s);
-				System.IntPtr ptr = new System.IntPtr(s);
-				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(s));
 			}
 		}
 
@@ -651,8 +648,7 @@ namespace WindowsFormsApplication1
 			unsafe {
 				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(gradeBox.Text).ToPointer();
 				Module1.hillsGrade = Module1.atof(s);
-				System.IntPtr ptr = new System.IntPtr(s);
-				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(s));
 			}
 		}
 
@@ -661,8 +657,7 @@ namespace WindowsFormsApplication1
 			unsafe {
 				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(tireBox.Text).ToPointer();
 				Module1.tireResistance = Module1.atof(s);
-				System.IntPtr ptr = new System.IntPtr(s);
-				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(s));
 			}
 		}
 
@@ -671,8 +666,7 @@ namespace WindowsFormsApplication1
 			unsafe {
 				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(windBox.Text).ToPointer();
 				Module1.windSpeed = Module1.atof(s);
-				System.IntPtr ptr = new System.IntPtr(s);
-				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(s));
 			}
 		}
 
@@ -681,8 +675,7 @@ namespace WindowsFormsApplication1
 			unsafe {
 				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(areaBox.Text).ToPointer();
 				Module1.crossSectionArea = Module1.atof(s);
-				System.IntPtr ptr = new System.IntPtr(s);
-				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(s));
 			}
 		}
 		private void densityBox_TextChanged(object sender, System.EventArgs e)
@@ -690,8 +683,7 @@ namespace WindowsFormsApplication1
 			unsafe {
 				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(densityBox.Text).ToPointer();
 				Module1.airDensity = Module1.atof(s);
-				System.IntPtr ptr = new System.IntPtr(s);
-				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(s));
 			}
 		}
 
@@ -700,8 +692,7 @@ namespace WindowsFormsApplication1
 			unsafe {
 				sbyte* s = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(effBox.Text).ToPointer();
 				Module1.efficiency = Module1.atof(s);
-				System.IntPtr ptr = new System.IntPtr(s);
-				System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+				System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(s));
 			}
 		}
 
