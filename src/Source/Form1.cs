@@ -713,14 +713,14 @@ namespace WindowsFormsApplication1
 			// Imperial: pounds (force), square feet, mph, slugs per cubic foot, ft*lbf/s.
 			// Metric: kilograms, square meters, km/h, kilograms per cubic meter, watts.
 			double weight = Module1.bodyWeight + Module1.vehicalWeight;
-			double powerPerHorsepower = 550, speedUnit = 5280.0 / 3600, distance = 5280;
+			double powerPerHorsepower = 550, distance = 5280, speedUnit = distance / 3600;
 			string speedName = "mph", distanceName = "mile";
 			if (Module1.metric == 1)
 			{
 				weight *= 9.81;
 				powerPerHorsepower = 745.7;
-				speedUnit = 1000.0 / 3600;
 				distance = 1000;
+				speedUnit = distance / 3600;
 				speedName = "km/h";
 				distanceName = "km";
 			}
