@@ -713,17 +713,17 @@ namespace WindowsFormsApplication1
 			// Imperial: pounds (force), square feet, mph, slugs per cubic foot, ft*lbf/s.
 			// Metric: kilograms, square meters, km/h, kilograms per cubic meter, watts.
 			double weight = Module1.bodyWeight + Module1.vehicalWeight;
-			double powerPerHorsepower = 550, distance = 5280, speedUnit = distance / 3600;
+			double powerPerHorsepower = 550, distance = 5280;
 			string speedName = "mph", distanceName = "mile";
 			if (Module1.metric == 1)
 			{
 				weight *= 9.81;
 				powerPerHorsepower = 745.7;
 				distance = 1000;
-				speedUnit = distance / 3600;
 				speedName = "km/h";
 				distanceName = "km";
 			}
+			double speedUnit = distance / 3600;
 			double power = Module1.horsepower * Module1.efficiency * powerPerHorsepower;
 			double wind = Module1.windSpeed * speedUnit;
 			double drag = .5 * Module1.airDensity * Module1.crossSectionArea;
